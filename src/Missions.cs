@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Missions : MonoBehaviour {
+	// How many missions are done; SwitchZombies switches the zombie groups on by it.
+	public static int MissionsCount;
+}
