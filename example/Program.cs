@@ -21,7 +21,10 @@ if (job == "splash" && numbers.Length == 2) {
 	for (int frame = 1; Application.loadedLevelName == null; frame++) {
 		GUI.drawn.Clear();
 		splash.SendMessage("Update");
-		splash.SendMessage("OnGUI");
+		foreach (var type in new[] { EventType.Layout, EventType.Repaint }) {
+			Event.current.type = type;
+			splash.SendMessage("OnGUI");
+		}
 		if (frame % 32 == 0)
 			Console.WriteLine($"t={splash.systemTime:0.00}s scale={GUI.matrix[0, 0]:0.###}x{GUI.matrix[1, 1]:0.###} "
 				+ string.Join(" ", GUI.drawn.Select(d => $"{d.texture.name}:alpha={d.color.a:0.00}")));

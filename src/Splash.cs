@@ -73,12 +73,14 @@ public class Splash : MonoBehaviour {
 	}
 	
 	void OnGUI () {
+		// OnGUI runs for several events a frame; only the repaint moves the fades on.
+		float deltaTime = Event.current.type == EventType.Repaint ? Time.deltaTime : 0;
 		
 		GUI.matrix = Matrix4x4.TRS(firstVect3, Quaternion.identity, secondVect3);
 //screen one 
 		if (ShowScreenOne){
 		if (FadeInTimer > 0) {
-			FadeInTimer -= Time.deltaTime;
+			FadeInTimer -= deltaTime;
 			// Alpha rises from 0 to 1 over FadeInDelay seconds: with 4.5 of 6 seconds left, alpha
 			// is 1 - 4.5/6 = 0.25.
 			testLerp =1-FadeInTimer/FadeInDelay;
@@ -89,7 +91,7 @@ public class Splash : MonoBehaviour {
 		// that ends the fade-in.
 		if(testLerp >= 1){
 			if(FadeOutTimer > 0) {
-				FadeOutTimer -=Time.deltaTime;
+				FadeOutTimer -=deltaTime;
 				testLerp2 = FadeOutTimer/FadeOutDelay;
 				GUI.color = new Color(1,1,1,testLerp2);
 				GUI.DrawTexture(splashImageRect, imageOne);
@@ -99,13 +101,13 @@ public class Splash : MonoBehaviour {
 //screen two
 		if (ShowScreenTwo){
 		if (FadeInTimer2 > 0) {
-			FadeInTimer2 -= Time.deltaTime;
+			FadeInTimer2 -= deltaTime;
 			screen2lerp1 =1-FadeInTimer2/FadeInDelay;
 			GUI.color = new Color(1,1,1,screen2lerp1);
 			GUI.DrawTexture(splashImageRect, imageTwo);
 		}
 		if(screen2lerp1 >= 1){
-				FadeOutTimer2 -=Time.deltaTime;
+				FadeOutTimer2 -=deltaTime;
 				GUI.color = new Color(1,1,1,FadeOutTimer2/FadeOutDelay);
 				GUI.DrawTexture(splashImageRect, imageTwo);
 		}
@@ -113,13 +115,13 @@ public class Splash : MonoBehaviour {
 //screen three
 		if (ShowScreenThree ){
 		if (FadeInTimer3 > 0) {
-			FadeInTimer3 -= Time.deltaTime;
+			FadeInTimer3 -= deltaTime;
 			screen3lerp1 =1-FadeInTimer3/FadeInDelay;
 			GUI.color = new Color(1,1,1,screen3lerp1);
 			GUI.DrawTexture(splashImageRect, imageThree);
 		}
 		if(screen3lerp1 >= 1){
-				FadeOutTimer3 -=Time.deltaTime;
+				FadeOutTimer3 -=deltaTime;
 				GUI.color = new Color(1,1,1,FadeOutTimer3/FadeOutDelay);
 				GUI.DrawTexture(splashImageRect, imageThree);
 		}

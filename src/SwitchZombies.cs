@@ -57,6 +57,8 @@ public class SwitchZombies : MonoBehaviour {
 		if (Missions.MissionsCount == 0) {
 		ZombieLevel_01_1.SetActive(true);
 		ZombieLevel_01_2.SetActive(true);
+		ZombieLevel_01_3.SetActive(true);
+		ZombieLevel_01_4.SetActive(true);
 		}
 		else if(Missions.MissionsCount == 1){
 		ZombieLevel_02_1.SetActive(true);

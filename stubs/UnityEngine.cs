@@ -117,7 +117,20 @@ namespace UnityEngine
 		// What was drawn, in order; the host reads and clears it.
 		public static readonly List<(Texture2D texture, Color color)> drawn = new List<(Texture2D, Color)>();
 
-		public static void DrawTexture(Rect position, Texture2D image) { drawn.Add((image, color)); }
+		public static void DrawTexture(Rect position, Texture2D image)
+		{
+			if (Event.current.type == EventType.Repaint)
+				drawn.Add((image, color));
+		}
+	}
+
+	public enum EventType { Layout, Repaint }
+
+	public class Event
+	{
+		// The GUI event that OnGUI is called for; the host calls it for a layout and a repaint each frame.
+		public static Event current = new Event();
+		public EventType type;
 	}
 
 	public static class Application

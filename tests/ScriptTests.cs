@@ -75,7 +75,10 @@ public class ScriptTests
 	{
 		GUI.drawn.Clear();
 		splash.SendMessage("Update");
-		splash.SendMessage("OnGUI");
+		foreach (var type in new[] { EventType.Layout, EventType.Repaint }) {
+			Event.current.type = type;
+			splash.SendMessage("OnGUI");
+		}
 	}
 
 	[Fact]
@@ -137,13 +140,13 @@ public class ScriptTests
 		Assert.Empty(Active(groups));
 		Missions.MissionsCount = 0;
 		zombies.SendMessage("Update");
-		Assert.Equal(new[] { "01_1", "01_2" }, Active(groups));
+		Assert.Equal(new[] { "01_1", "01_2", "01_3", "01_4" }, Active(groups));
 		Missions.MissionsCount = 3;
 		zombies.SendMessage("Update");
-		Assert.Equal(new[] { "01_1", "01_2", "04_1", "04_2", "04_3" }, Active(groups));
+		Assert.Equal(new[] { "01_1", "01_2", "01_3", "01_4", "04_1", "04_2", "04_3" }, Active(groups));
 		Missions.MissionsCount = 4;
 		zombies.SendMessage("Update");
-		Assert.Equal(new[] { "01_1", "01_2", "04_1", "04_2", "04_3", "05_1" }, Active(groups));
+		Assert.Equal(new[] { "01_1", "01_2", "01_3", "01_4", "04_1", "04_2", "04_3", "05_1" }, Active(groups));
 	}
 
 	[Fact]
